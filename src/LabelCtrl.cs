@@ -8,6 +8,8 @@ namespace PellaNor
     {
         private String gsText = "自定义Label控件";
         private Font gFont = new Font("Arial", 2, FontStyle.Bold);
+        // True while gFont was made by this control: a repaint disposes it, never a caller's font.
+        private bool gbFontOwned = true;
         private Color gBackColor = Color.Black ; 
         private Color gForeColor = Color.Red;
 
@@ -47,6 +49,7 @@ namespace PellaNor
             set
             {
                 gFont = value;
+                gbFontOwned = false;
                 Invalidate();
             }
         }
@@ -94,29 +97,45 @@ namespace PellaNor
         {
             graphics = e.Graphics;
 
-            graphics.FillRectangle(new SolidBrush(gBackColor), 0, 0, Width, Height);
+            SolidBrush tBackBrush = new SolidBrush(gBackColor);
+            graphics.FillRectangle(tBackBrush, 0, 0, Width, Height);
+            tBackBrush.Dispose();
             float emSize = 2;
             String tfName = gFont.Name;
             FontStyle tfStyle = gFont.Style;
             Font tF = new System.Drawing.Font(tfName, emSize, tfStyle);
             SizeF tsAllSizeVal = graphics.MeasureString(gsText, tF);
-            // Grows the font 0.5 points per step and stops at the first size whose measured text
-            // reaches the control's width or height.
+            // Grows the font 0.5 points per step until the measured text reaches the control's
+            // width or height, then steps back to the last size that fits (2 points at least).
             while ((tsAllSizeVal.Width < Width) && (tsAllSizeVal.Height < Height))
             {
                 emSize = emSize + 0.5f;
+                tF.Dispose();
+                tF = new System.Drawing.Font(tfName, emSize, tfStyle);
+                tsAllSizeVal = graphics.MeasureString(gsText, tF);
+            }
+            if (emSize > 2)
+            {
+                emSize = emSize - 0.5f;
+                tF.Dispose();
                 tF = new System.Drawing.Font(tfName, emSize, tfStyle);
                 tsAllSizeVal = graphics.MeasureString(gsText, tF);
             }
             // The fitted size is stored back, so LabelFont returns the size last drawn; painting
-            // reuses only its name and style.
+            // reuses only its name and style. A replaced font is disposed if this control made it.
+            if (gbFontOwned)
+            {
+                gFont.Dispose();
+            }
             gFont = tF;
+            gbFontOwned = true;
             SolidBrush tSolidBrush = new SolidBrush(gForeColor);
             // Centres the measured text, e.g. width 424 and text 400 wide gives x = 12.
             float tRecX = (Width - tsAllSizeVal.Width) / 2;
             float tRecY = (Height - tsAllSizeVal.Height) / 2;
             PointF tStartPoint = new PointF(tRecX, tRecY);
             graphics.DrawString(gsText, tF, tSolidBrush, tStartPoint);
+            tSolidBrush.Dispose();
         }
     }
 }

@@ -27,7 +27,7 @@ namespace PellaNor
         }
 
         // Renders the control and asserts a tBack background with tFore ink centred on it, in the
-        // fitted font: the measured text reaches the width or height, half a point less does not.
+        // fitted font: the measured text fits, half a point more reaches the width or height.
         private void AssertPainted(Color tBack, Color tFore)
         {
             Bitmap tBitmap = new Bitmap(gLabel.Width, gLabel.Height);
@@ -54,9 +54,9 @@ namespace PellaNor
             Font tFont = gLabel.LabelFont;
             Graphics tGraphics = Graphics.FromImage(tBitmap);
             SizeF tFitted = tGraphics.MeasureString(gLabel.LabelText, tFont);
-            SizeF tBefore = tGraphics.MeasureString(gLabel.LabelText, new Font(tFont.Name, tFont.Size - 0.5f, tFont.Style));
-            Assert.True((tFitted.Width >= tBitmap.Width) || (tFitted.Height >= tBitmap.Height));
-            Assert.True((tBefore.Width < tBitmap.Width) && (tBefore.Height < tBitmap.Height));
+            SizeF tAfter = tGraphics.MeasureString(gLabel.LabelText, new Font(tFont.Name, tFont.Size + 0.5f, tFont.Style));
+            Assert.True((tFitted.Width < tBitmap.Width) && (tFitted.Height < tBitmap.Height));
+            Assert.True((tAfter.Width >= tBitmap.Width) || (tAfter.Height >= tBitmap.Height));
         }
 
         [Fact]
@@ -84,23 +84,28 @@ namespace PellaNor
         {
             gLabel.LabelBackColor = Color.Blue;
             gLabel.LabelForeColor = Color.Yellow;
-            gLabel.LabelFont = new Font(FontFamily.GenericSansSerif, 40, FontStyle.Italic);
+            Font tFont = new Font(FontFamily.GenericSansSerif, 40, FontStyle.Italic);
+            gLabel.LabelFont = tFont;
             Assert.Equal(3, gInvalidated);
             String tName = gLabel.LabelFont.Name;
             AssertPainted(Color.Blue, Color.Yellow);
             Assert.Equal(tName, gLabel.LabelFont.Name);
             Assert.Equal(FontStyle.Italic, gLabel.LabelFont.Style);
+            // The caller's font is not disposed by the paint (ToHfont throws on a disposed font).
+            tFont.ToHfont();
         }
 
         [Fact]
         public void ResizeRepaintsWithRefittedText()
         {
             AssertPainted(Color.Black, Color.Red);
-            float tSmall = gLabel.LabelFont.Size;
+            Font tSmall = gLabel.LabelFont;
             gLabel.Size = new Size(480, 160);
             Assert.True(gInvalidated > 0);
             AssertPainted(Color.Black, Color.Red);
-            Assert.True(gLabel.LabelFont.Size > tSmall);
+            // The repaint disposed the font it replaced, which this control made.
+            Assert.Throws<ArgumentException>(() => tSmall.ToHfont());
+            Assert.True(gLabel.LabelFont.Size > tSmall.Size);
         }
     }
 }
