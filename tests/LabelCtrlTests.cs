@@ -27,7 +27,8 @@ namespace PellaNor
         }
 
         // Renders the control and asserts a tBack background with tFore ink centred on it, in the
-        // fitted font: the measured text fits, half a point more reaches the width or height.
+        // fitted font: the measured text fits, half a point more reaches the width or height. The
+        // ink may lie off centre by a quarter of the font's height: the measured box has padding.
         private void AssertPainted(Color tBack, Color tFore)
         {
             Bitmap tBitmap = new Bitmap(gLabel.Width, gLabel.Height);
@@ -48,10 +49,10 @@ namespace PellaNor
             }
             Assert.Equal(tBack.ToArgb(), tBitmap.GetPixel(0, 0).ToArgb());
             Assert.True(tRight >= 0, "no text drawn");
-            Assert.InRange(tLeft + tRight, tBitmap.Width - 8, tBitmap.Width + 8);
+            Font tFont = gLabel.LabelFont;
+            Assert.InRange(tLeft + tRight, tBitmap.Width - tFont.Height / 4, tBitmap.Width + tFont.Height / 4);
             Assert.InRange(tTop + tBottom, tBitmap.Height * 0.6, tBitmap.Height * 1.4);
 
-            Font tFont = gLabel.LabelFont;
             Graphics tGraphics = Graphics.FromImage(tBitmap);
             SizeF tFitted = tGraphics.MeasureString(gLabel.LabelText, tFont);
             SizeF tAfter = tGraphics.MeasureString(gLabel.LabelText, new Font(tFont.Name, tFont.Size + 0.5f, tFont.Style));
